@@ -954,7 +954,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
             get { return nTarget1Opacity; }
             set { nTarget1Opacity = Math.Max(1, value);  }      
         }
-        [Display(Name = " Retrace Line Width", Order = 5, GroupName = "Fib Retrace")]
+        [Display(Name = "Retrace Opacity", Order = 5, GroupName = "Fib Retrace")]
         public int RetraceOpacity
         {
             get { return nRetraceOpacity; }
@@ -1045,7 +1045,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
         /// <summary>
         /// This value sets the label font size. It takes effect when Configure rebuilds the font.
         /// </summary>
-        [Display(Name = " Retrace Line Width", Order = 5, GroupName = "Target")]
+        [Display(Name = "Target Font Size", Order = 5, GroupName = "Target")]
         public int TargetFontSize
         {
             get { return nTargetFontSize; }
