@@ -28,33 +28,31 @@ namespace NinjaTrader.NinjaScript.DrawingTools
         bool IsLocked { get; set; }
     }
 
-    public class Rectangle : IDrawingTool
+    public abstract class DrawingTool : IDrawingTool
     {
-        public Rectangle(string tag, ChartAnchor startAnchor, ChartAnchor endAnchor)
+        protected DrawingTool(string tag, params ChartAnchor[] anchors)
         {
             Tag = tag;
-            Anchors = new[] { startAnchor, endAnchor };
+            Anchors = anchors;
         }
 
         public string Tag { get; private set; }
         public ChartAnchor[] Anchors { get; private set; }
         public bool IsLocked { get; set; }
+    }
+
+    public class Rectangle : DrawingTool
+    {
+        public Rectangle(string tag, ChartAnchor startAnchor, ChartAnchor endAnchor) : base(tag, startAnchor, endAnchor) { }
+
         public ChartAnchor StartAnchor { get { return Anchors[0]; } }
         public ChartAnchor EndAnchor { get { return Anchors[1]; } }
     }
 
-    public class Text : IDrawingTool
+    public class Text : DrawingTool
     {
-        public Text(string tag, ChartAnchor anchor, string displayText)
-        {
-            Tag = tag;
-            Anchors = new[] { anchor };
-            DisplayText = displayText;
-        }
+        public Text(string tag, ChartAnchor anchor) : base(tag, anchor) { }
 
-        public string Tag { get; private set; }
-        public ChartAnchor[] Anchors { get; private set; }
-        public bool IsLocked { get; set; }
         public string DisplayText { get; set; }
     }
 
@@ -80,7 +78,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
         public static Text Text(NinjaScriptBase owner, string tag, bool isAutoScale, string text, int barsAgo, double y, int yPixelOffset,
             Brush textBrush, SimpleFont font, TextAlignment alignment, Brush outlineBrush, Brush areaBrush, int areaOpacity)
         {
-            Text label = Find<Text>(owner, tag) ?? Add(owner, new Text(tag, new ChartAnchor { IsNinjaScriptDrawn = true }, text));
+            Text label = Find<Text>(owner, tag) ?? Add(owner, new Text(tag, new ChartAnchor { IsNinjaScriptDrawn = true }));
             label.DisplayText = text;
             label.Anchors[0].Time = owner.Time[barsAgo];
             label.Anchors[0].Price = y;
