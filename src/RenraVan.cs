@@ -236,8 +236,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
             if (IsFirstTickOfBar)
             { 
                 // This skips the first bars, before the Swing indicator with this strength can
-                // report values. The bar count grows with Swing Size.
-                if (CurrentBar < nSwingSize + 2)
+                // report values and before the four bars back that a setup reads. The bar count
+                // grows with Swing Size.
+                if (CurrentBar < Math.Max(nSwingSize + 2, 4))
                     return;
 
                 if (bDisplayTrendLine)
@@ -305,10 +306,8 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                     {
                         if (!bSwingHighFound)
                         {
-                            // This is the time spanned by the last four bars. Only its Minutes
-                            // component (0–59) is used. With 1-minute bars the box ends 4 minutes
-                            // past the current bar. With 15-minute bars the span is one hour,
-                            // Minutes is 0, and the box ends at the current bar.
+                            // This is the time spanned by the last four bars, so the box ends
+                            // four bars past the current bar.
                             ts = Time[0]- Time[4];
                             dHigh0 = dSwingHigh;
                             dHigh1 = dHigh0;
@@ -322,7 +321,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                                 if (Close[0] > EMA(nCrossOverLine)[0]) 
                                 {
                                     tTimeStartRectangle	= Time[1];  
-                                    tTimeEndRectangle = Time[0].AddMinutes(ts.Minutes);
+                                    tTimeEndRectangle = Time[0].Add(ts);
                                     // Extensions sit above the high and retracements sit between
                                     // high and low. With high 110 and low 100 (range 10): F127 =
                                     // 112.7, F618 = 103.82, F161 = 116.18, F141 = 114.12, F500 =
@@ -412,16 +411,16 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                             // The start time and prices stay fixed from the setup bar. Only the
                             // end time follows the current bar.
                             if(bDisplayFibRetraceBox)
-                                Draw.Rectangle(this, sTagName,         false, tTimeStartRectangle, dFib500, Time[0].AddMinutes(ts.Minutes), dFib618, pRetraceColor, pRetraceColor, nRetraceOpacity);
+                                Draw.Rectangle(this, sTagName,         false, tTimeStartRectangle, dFib500, Time[0].Add(ts), dFib618, pRetraceColor, pRetraceColor, nRetraceOpacity);
 
                             if(bDisplayLightRetraceBox)
-                                Draw.Rectangle(this, sTagNameCont,     false, tTimeStartRectangle, dFib382, Time[0].AddMinutes(ts.Minutes), dFib236, pLightRetraceColor  , pLightRetraceColor, nLightRetraceOpacity);
+                                Draw.Rectangle(this, sTagNameCont,     false, tTimeStartRectangle, dFib382, Time[0].Add(ts), dFib236, pLightRetraceColor  , pLightRetraceColor, nLightRetraceOpacity);
 
                             if(bDisplayTarget1Box)
-                                Draw.Rectangle(this, sTagNameExt127,    false, tTimeStartRectangle, dFib127, Time[0].AddMinutes(ts.Minutes), dFib112, pTarget1Color, pTarget1Color, nTarget1Opacity);
+                                Draw.Rectangle(this, sTagNameExt127,    false, tTimeStartRectangle, dFib127, Time[0].Add(ts), dFib112, pTarget1Color, pTarget1Color, nTarget1Opacity);
 
                             if(bDisplayTarget2Box)
-                                Draw.Rectangle(this, sTagNameExt161,    false, tTimeStartRectangle, dFib141, Time[0].AddMinutes(ts.Minutes), dFib161, pTarget2Color, pTarget2Color, nTarget2Opacity);
+                                Draw.Rectangle(this, sTagNameExt161,    false, tTimeStartRectangle, dFib141, Time[0].Add(ts), dFib161, pTarget2Color, pTarget2Color, nTarget2Opacity);
 
                         }
                         bSwingHighFound = true;
@@ -457,7 +456,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                                     // kept.
                                     ts = Time[0] - Time[4];
                                     tTimeStartRectangle	= Time[1];
-                                    tTimeEndRectangle = Time[0].AddMinutes(ts.Minutes);
+                                    tTimeEndRectangle = Time[0].Add(ts);
 
                                     // These are the same ratios measured down from the low. With
                                     // high 110 and low 100: F127 = 97.3, F618 = 106.18, F161 =
@@ -533,18 +532,18 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 
 
                             if(bDisplayFibRetraceBox)
-                                Draw.Rectangle(this, sTagName,         false, tTimeStartRectangle, dFib500, Time[0].AddMinutes(ts.Minutes), dFib618, pRetraceColor, pRetraceColor, nRetraceOpacity);
+                                Draw.Rectangle(this, sTagName,         false, tTimeStartRectangle, dFib500, Time[0].Add(ts), dFib618, pRetraceColor, pRetraceColor, nRetraceOpacity);
 
                             // The two price anchors are given in the reverse order from the setup
                             // bar. A rectangle spans the same band either way.
                             if(bDisplayLightRetraceBox)
-                                Draw.Rectangle(this, sTagNameCont,     false, tTimeStartRectangle, dFib236, Time[0].AddMinutes(ts.Minutes), dFib382, pLightRetraceColor, pLightRetraceColor, nLightRetraceOpacity); 
+                                Draw.Rectangle(this, sTagNameCont,     false, tTimeStartRectangle, dFib236, Time[0].Add(ts), dFib382, pLightRetraceColor, pLightRetraceColor, nLightRetraceOpacity); 
 
                             if(bDisplayTarget1Box)
-                                Draw.Rectangle(this, sTagNameExt127,    false, tTimeStartRectangle, dFib127, Time[0].AddMinutes(ts.Minutes), dFib112, pTarget1Color, pTarget1Color, nTarget1Opacity);
+                                Draw.Rectangle(this, sTagNameExt127,    false, tTimeStartRectangle, dFib127, Time[0].Add(ts), dFib112, pTarget1Color, pTarget1Color, nTarget1Opacity);
 
                             if(bDisplayTarget2Box)
-                                Draw.Rectangle(this, sTagNameExt161,    false, tTimeStartRectangle, dFib141, Time[0].AddMinutes(ts.Minutes), dFib161, pTarget2Color, pTarget2Color, nTarget2Opacity);
+                                Draw.Rectangle(this, sTagNameExt161,    false, tTimeStartRectangle, dFib141, Time[0].Add(ts), dFib161, pTarget2Color, pTarget2Color, nTarget2Opacity);
 
                         }
                         bSwingLowFound = true;

@@ -166,6 +166,9 @@ namespace RenraVan.Tests
             Assert.Equal(112.7, target1.Anchors[0].Price, 6);
             Assert.Equal(Start.AddMinutes(SetupBar - 5), target1.Anchors[0].Time);
             Assert.Equal(116.18, target2.Anchors[0].Price, 6);
+
+            // With Swing Size 1 the swing high at 110 is seen on bar 9 and held on bar 10.
+            AssertLevels(Run(LongChart(SetupBar + 1), settings => settings.SwingSize = 1), SetupBar - 1, 112.7, 116.18, 105, 103.82, 106.18, 107.64);
         }
 
         [Fact]
