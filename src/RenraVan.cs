@@ -162,8 +162,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                 AddPlot(new Stroke(Brushes.Tomato, DashStyleHelper.Solid, 2), PlotStyle.Bar, "F382");
                 AddPlot(new Stroke(Brushes.Tomato, DashStyleHelper.Solid, 2), PlotStyle.Bar, "F236");  
                 AddPlot(new Stroke(Brushes.LimeGreen, DashStyleHelper.Solid, 2), PlotStyle.Line, "TrendLine");  
-                // Plot 7 has no series accessor and is never written by the shown code. It is
-                // drawn transparent.
+                // Plot 7 has no series accessor and is never written. It is drawn transparent.
                 AddPlot(new Stroke(Brushes.Transparent, DashStyleHelper.Solid, 2), PlotStyle.Bar, "F141"); 
 
 
